@@ -1,0 +1,40 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class Coin_Effect : MonoBehaviour
+{
+	public AudioClip CoinSoundEffect;
+
+	public GameObject ObjectSoundEffect;
+
+	public Coin_Effect()
+	{
+	}
+	
+	public virtual void Start()
+	{
+		ObjectSoundEffect = GameObject.Find("SoundEffect");
+		ObjectSoundEffect.GetComponent<AudioSource>().PlayOneShot(CoinSoundEffect);
+		// Assigns a raw quaternion component, not an angle, so this gives an odd rotation rather
+		// than z degrees.
+		var i= UnityEngine.Random.Range(1, 180);
+		Quaternion effectRotation= transform.rotation;
+		effectRotation.z = i;
+		transform.rotation = effectRotation;
+	}
+	
+	public virtual void Update()
+	{
+		// Starts a coroutine every frame; the first one to finish removes the effect after 0.05 s.
+		StartCoroutine(DestroyThis());
+	}
+	
+	public virtual IEnumerator DestroyThis()
+	{
+		yield return new WaitForSeconds(0.05f);
+		Destroy(gameObject);
+	}
+}

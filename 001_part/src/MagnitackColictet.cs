@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MagnitackColictet : MonoBehaviour
+{
+	public MagnitackColictet()
+	{
+	}
+	
+	public virtual void Start()
+	{
+
+	}
+	
+	public virtual void Update()
+	{
+
+	}
+	
+	public virtual void OnTriggerEnter( Collider col  )
+	{
+		if ( col.gameObject.tag == "Player" )
+		{
+			// Sets the flag and a ten-second timer, both read and counted down by GameControl.
+			GameControl.YouHaveMagnitcNow = true;
+			GameControl.MagnitcDownDuble = 10;
+			Destroy(gameObject);
+		}
+	}
+}
