@@ -80,14 +80,14 @@ public class PlayerControl : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Read every frame; 0 turns tilt on and 1 turns swipe on, and neither flag is ever
-		// cleared, so both may end up active.
+		// Read every frame; as the menu saves it, 1 turns tilt (rotation) on and 0 turns swipe
+		// (touch) on, and neither flag is ever cleared, so both may end up active.
 		PlayerNumperInput = PlayerPrefs.GetInt("PlayerInput");
-		if ( PlayerNumperInput == 0 )
+		if ( PlayerNumperInput == 1 )
 		{
 			InputSlop = true;
 		}
-		if ( PlayerNumperInput == 1 )
+		if ( PlayerNumperInput == 0 )
 		{
 			InputSwip = true;
 		}

@@ -1,0 +1,18 @@
+// Stand-in for the Google Mobile Ads plugin, which no registry serves: an ad's size.
+namespace GoogleMobileAds.Api
+{
+    public class AdSize
+    {
+        public static readonly AdSize Banner = new AdSize(320, 50);
+
+        public readonly int Width;
+
+        public readonly int Height;
+
+        public AdSize(int width, int height)
+        {
+            Width = width;
+            Height = height;
+        }
+    }
+}
