@@ -16,7 +16,7 @@ public static class Scenes
 	};
 
 	// A ground piece's length, from its start to PointInst.
-	public const float GroundLength = 40;
+	private const float GroundLength = 40;
 
 	// The lane of each piece's obstacle (-1 left, 0 middle, 1 right); the ninth piece has the
 	// finish instead.

@@ -165,12 +165,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		private static System.Random numbers = new System.Random();
-
-		public static void InitState(int seed)
-		{
-			numbers = new System.Random(seed);
-		}
+		private static readonly System.Random numbers = new System.Random();
 
 		// An int from min up to, not including, max.
 		public static int Range(int min, int max) => numbers.Next(min, max);

@@ -25,13 +25,15 @@ namespace UnityEngine
 		{
 			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
-			foreach (var stage in new[] { "Awake", "Start" })
+			foreach (var script in Scripts(0))
 			{
-				foreach (var script in Scripts(stage == "Awake" ? 0 : 1))
-				{
-					script.stage++;
-					Send(script, stage);
-				}
+				script.stage = 1;
+				Send(script, "Awake");
+			}
+			foreach (var script in Scripts(1))
+			{
+				script.stage = 2;
+				Send(script, "Start");
 			}
 			if (Time.timeScale > 0)
 			{
