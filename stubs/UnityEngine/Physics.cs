@@ -78,15 +78,16 @@ namespace UnityEngine
 			{
 				Move(body, colliders);
 			}
+			var boxes = colliders.Select(c => c.bounds).ToArray();
+			var moving = colliders.Select(c => c.GetComponent<Rigidbody>() != null).ToArray();
 			var touching = new HashSet<(Collider, Collider)>();
 			for (var i = 0; i < colliders.Length; i++)
 			{
 				for (var j = i + 1; j < colliders.Length; j++)
 				{
-					Collider a = colliders[i], b = colliders[j];
-					if ((a.GetComponent<Rigidbody>() != null || b.GetComponent<Rigidbody>() != null) && a.bounds.Intersects(b.bounds))
+					if ((moving[i] || moving[j]) && boxes[i].Intersects(boxes[j]))
 					{
-						touching.Add((a, b));
+						touching.Add((colliders[i], colliders[j]));
 					}
 				}
 			}
