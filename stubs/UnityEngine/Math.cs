@@ -155,7 +155,7 @@ namespace UnityEngine
 
 		internal bool Overlaps(Bounds other, int axis) => min[axis] < other.max[axis] - 1e-4f && other.min[axis] < max[axis] - 1e-4f;
 
-		private bool Holds(Vector3 point, int axis) => min[axis] <= point[axis] && point[axis] <= max[axis];
+		internal bool Holds(Vector3 point, int axis) => min[axis] <= point[axis] && point[axis] <= max[axis];
 	}
 
 	public static class Mathf

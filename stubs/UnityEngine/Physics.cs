@@ -51,7 +51,7 @@ namespace UnityEngine
 				{
 					if (Math.Abs(direction[axis]) < 1e-6f)
 					{
-						far = box.min[axis] <= origin[axis] && origin[axis] <= box.max[axis] ? far : -1;
+						far = box.Holds(origin, axis) ? far : -1;
 						continue;
 					}
 					float first = (box.min[axis] - origin[axis]) / direction[axis], second = (box.max[axis] - origin[axis]) / direction[axis];
