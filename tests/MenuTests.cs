@@ -22,6 +22,7 @@ public class MenuTests : GameTest
 		Load("Menu");
 		Assert.Equal("120", Text("ScoreText"));
 		Assert.Equal("45", Text("GoldText"));
+		Assert.True(Object.FindObjectsOfType<MainMenuScript>()[0].PlayerChose.gameObject.activeSelf);
 		Run("click FaceBookLike");
 		Assert.Contains("Open URL: https://www.facebook.com/", Output);
 		Run("key R", "wait 0.05");

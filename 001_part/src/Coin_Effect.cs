@@ -18,11 +18,10 @@ public class Coin_Effect : MonoBehaviour
 	{
 		ObjectSoundEffect = GameObject.Find("SoundEffect");
 		ObjectSoundEffect.GetComponent<AudioSource>().PlayOneShot(CoinSoundEffect);
-		// Assigns a raw quaternion component, not an angle, so this gives an odd rotation rather
-		// than z degrees.
+		// Turns the effect a random 1 to 179 degrees about its z axis.
 		var i= UnityEngine.Random.Range(1, 180);
 		Quaternion effectRotation= transform.rotation;
-		effectRotation.z = i;
+		effectRotation *= Quaternion.Euler(0, 0, i);
 		transform.rotation = effectRotation;
 	}
 	

@@ -382,7 +382,7 @@ public class MainMenuScript : MonoBehaviour
             }
 
         }
-        else
+        else if (firstMenu == false)
         {
             PlayerChose.gameObject.SetActive(false);
         }
