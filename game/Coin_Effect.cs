@@ -20,9 +20,7 @@ public class Coin_Effect : MonoBehaviour
 		ObjectSoundEffect.GetComponent<AudioSource>().PlayOneShot(CoinSoundEffect);
 		// Turns the effect a random 1 to 179 degrees about its z axis.
 		var i= UnityEngine.Random.Range(1, 180);
-		Quaternion effectRotation= transform.rotation;
-		effectRotation *= Quaternion.Euler(0, 0, i);
-		transform.rotation = effectRotation;
+		transform.rotation *= Quaternion.Euler(0, 0, i);
 	}
 	
 	public virtual void Update()

@@ -38,11 +38,11 @@ public class Controller : MonoBehaviour
 	public virtual void Start()
 	{
 		JumpBtrron = GameObject.FindWithTag("Jump");
-		JumpBtrron.gameObject.SetActive(true);
+		JumpBtrron.SetActive(true);
 		CanControl = true;
 		distToGround = GetComponent<Collider>().bounds.extents.y;
 		// Requires both a Collider and an Animator on this object.
-		anim = (Animator)GetComponent("Animator");
+		anim = GetComponent<Animator>();
 	}
 	
 	public virtual void Update()

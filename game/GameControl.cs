@@ -56,11 +56,7 @@ public class GameControl : MonoBehaviour
 		{
 			// Gains one point per unpaused frame, times dubleScore, so the rate depends on frame
 			// rate.
-			Score += 1 * dubleScore;
-		}
-		else
-		{
-			Score += 0;
+			Score += dubleScore;
 		}
 		ScoreText.text = string.Empty + Score;
 		if ( YouHaveMagnitcNow )

@@ -26,11 +26,10 @@ public class Magntic : MonoBehaviour
 	{
 		// Searches by tag every frame; if no player is found, the last distance is kept.
 		other = GameObject.FindWithTag("Player");
-		CanMagnitcNow = GameControl .YouHaveMagnitcNow;
+		CanMagnitcNow = GameControl.YouHaveMagnitcNow;
 		if ( other != null )
 		{
-			var playerDis= Vector3.Distance( other .transform .position ,transform .position );
-			PlayerDistince = playerDis;
+			PlayerDistince = Vector3.Distance(other.transform.position, transform.position);
 		}
 		// Pulls the object toward the player at Speed units per second when within 15 units.
 		if ( CanMagnitcNow && (PlayerDistince <= 15) )

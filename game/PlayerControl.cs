@@ -72,9 +72,9 @@ public class PlayerControl : MonoBehaviour
 	{
 		ObjectSoundEffect = GameObject.Find("SoundEffect");
 		JumpBtrron = GameObject.FindWithTag("Jump");
-		JumpBtrron.gameObject.SetActive(true);
+		JumpBtrron.SetActive(true);
 		distToGround = GetComponent<Collider>().bounds.extents.y;
-		anim = (Animator)GetComponent("Animator");
+		anim = GetComponent<Animator>();
 		CanControl = true;
 	}
 

@@ -48,7 +48,7 @@ public class Restart : MonoBehaviour
 		{
 			// Sizes are screen fractions, so the buttons scale with resolution; both share x and
 			// width and are stacked.
-			if ( GUI.Button(new Rect((Screen.width * 0.26717559f), (Screen.height * 0.30952382f), (Screen.width * 0.45801526f), (Screen.height * 0.15873016f)), RestartTexture) )
+			if ( GUI.Button(new Rect(Screen.width * 0.26717559f, Screen.height * 0.30952382f, Screen.width * 0.45801526f, Screen.height * 0.15873016f), RestartTexture) )
 			{
 				Application.LoadLevel(Application.loadedLevel);
 				// The statics outlive the scene load, so they are reset here by hand.
@@ -56,7 +56,7 @@ public class Restart : MonoBehaviour
 				ShowRestartButtons = false;
 				BackGroundRest.SetActive(false);
 			}
-			if ( GUI.Button(new Rect((Screen.width * 0.26717559f), (Screen.height * 0.50793654f), (Screen.width * 0.45801526f), (Screen.height * 0.15873016f)), QiteTexure) )
+			if ( GUI.Button(new Rect(Screen.width * 0.26717559f, Screen.height * 0.50793654f, Screen.width * 0.45801526f, Screen.height * 0.15873016f), QiteTexure) )
 			{
 				Application.LoadLevel("Menu");
 				PlayerDead = false;

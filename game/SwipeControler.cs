@@ -27,7 +27,7 @@ public class SwipeControler : MonoBehaviour
      HideJumpButton = GameObject.FindWithTag("Jump");
      HideJumpButton.SetActive(false);
         distToGround = GetComponent<Collider>().bounds.extents.y;
-        anim = (Animator)GetComponent("Animator");
+        anim = GetComponent<Animator>();
         CanControl = true;
     }
     public void Update()

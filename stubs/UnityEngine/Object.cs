@@ -77,8 +77,6 @@ namespace UnityEngine
 
 		public Transform transform => (Transform)components[0];
 
-		public GameObject gameObject => this;
-
 		public bool activeSelf => active;
 
 		public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
@@ -100,11 +98,6 @@ namespace UnityEngine
 		public T GetComponent<T>()
 		{
 			return components.OfType<T>().FirstOrDefault();
-		}
-
-		public Component GetComponent(string type)
-		{
-			return components.FirstOrDefault(c => c.GetType().Name == type);
 		}
 
 		public static GameObject Find(string name)
@@ -165,11 +158,6 @@ namespace UnityEngine
 		public T GetComponent<T>()
 		{
 			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent(string type)
-		{
-			return gameObject.GetComponent(type);
 		}
 	}
 
