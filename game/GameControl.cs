@@ -37,8 +37,8 @@ public class GameControl : MonoBehaviour
 		YouHaveMagnitcNow = false;
 		dubleScore = 1;
 		Score = 0;
-		// A negative value keeps the screen from dimming during play.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	public virtual void Update()
