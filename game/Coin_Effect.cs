@@ -19,8 +19,8 @@ public class Coin_Effect : MonoBehaviour
 		ObjectSoundEffect = GameObject.Find("SoundEffect");
 		ObjectSoundEffect.GetComponent<AudioSource>().PlayOneShot(CoinSoundEffect);
 		// Turns the effect a random 1 to 179 degrees about its z axis.
-		var i= UnityEngine.Random.Range(1, 180);
-		transform.rotation *= Quaternion.Euler(0, 0, i);
+		var angle= UnityEngine.Random.Range(1, 180);
+		transform.rotation *= Quaternion.Euler(0, 0, angle);
 	}
 	
 	public virtual void Update()

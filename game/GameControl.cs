@@ -20,9 +20,9 @@ public class GameControl : MonoBehaviour
 
 	[NonSerialized] public static float colDownDuble;
 
-	[NonSerialized] public static float FoolDownDuble;
+	[NonSerialized] public static float colDownFool;
 
-	[NonSerialized] public static float MagnitcDownDuble;
+	[NonSerialized] public static float colDownMagnitc;
 
 	public GameObject DubleScoreTexture;
 
@@ -109,8 +109,8 @@ public class GameControl : MonoBehaviour
 	
 	public virtual void Magnitec()
 	{
-		MagnitcDownDuble -= Time.deltaTime;
-		if ( MagnitcDownDuble < 0 )
+		colDownMagnitc -= Time.deltaTime;
+		if ( colDownMagnitc < 0 )
 		{
 			YouHaveMagnitcNow = false;
 		}
@@ -122,8 +122,8 @@ public class GameControl : MonoBehaviour
 	
 	public virtual void SuperFool()
 	{
-		FoolDownDuble -= Time.deltaTime;
-		if ( FoolDownDuble < 0 )
+		colDownFool -= Time.deltaTime;
+		if ( colDownFool < 0 )
 		{
 			ActiveSuperFool = false;
 		}

@@ -24,7 +24,7 @@ public class MagnitackColictet : MonoBehaviour
 		{
 			// Sets the flag and a ten-second timer, both read and counted down by GameControl.
 			GameControl.YouHaveMagnitcNow = true;
-			GameControl.MagnitcDownDuble = 10;
+			GameControl.colDownMagnitc = 10;
 			Destroy(gameObject);
 		}
 	}

@@ -197,18 +197,18 @@ public class PlayerControl : MonoBehaviour
 				}
 				// Lane change covers at most speed × deltaTime units per frame, toward lane x =
 				// -2.5, 0 or 2.5.
-				var Dest= speed * Time.deltaTime;
+				var step= speed * Time.deltaTime;
 				if ( LineNumper == 0 )
 				{
-					transform.position = Vector3.MoveTowards(transform.position, new Vector3(0, transform.position.y, transform.position.z), Dest);
+					transform.position = Vector3.MoveTowards(transform.position, new Vector3(0, transform.position.y, transform.position.z), step);
 				}
 				if ( LineNumper == -1 )
 				{
-					transform.position = Vector3.MoveTowards(transform.position, new Vector3(-PosationMove, transform.position.y, transform.position.z), Dest);
+					transform.position = Vector3.MoveTowards(transform.position, new Vector3(-PosationMove, transform.position.y, transform.position.z), step);
 				}
 				if ( LineNumper == 1 )
 				{
-					transform.position = Vector3.MoveTowards(transform.position, new Vector3(PosationMove, transform.position.y, transform.position.z), Dest);
+					transform.position = Vector3.MoveTowards(transform.position, new Vector3(PosationMove, transform.position.y, transform.position.z), step);
 				}
 			}
 			transform.Translate(Vector3.forward * Time.deltaTime * PlayerSpeed);

@@ -29,7 +29,7 @@ public class SuperFool : MonoBehaviour
 		{
 			GameControl.ActiveSuperFool = true;
 			// Ten seconds of invincibility, counted down in GameControl.SuperFool.
-			GameControl.FoolDownDuble = 10;
+			GameControl.colDownFool = 10;
 			ObjectSoundEffect.GetComponent<AudioSource>().PlayOneShot(FoolSoundEffect);
 			Destroy(gameObject);
 		}

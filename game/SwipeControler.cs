@@ -11,7 +11,7 @@ public class SwipeControler : MonoBehaviour
 	float minMovement = 20f;
     [System.NonSerialized]
     public static bool CanControl = true;
-    private Vector3 PointToMove;
+    private Vector3 jumpVelocity;
 	public float speed;
 	int PosationMove = 2;
 	public int LineNumper;
@@ -89,9 +89,9 @@ public class SwipeControler : MonoBehaviour
                             {
                                 // Only the vertical velocity is replaced, so forward and sideways
                                 // motion from the Rigidbody is kept.
-                                PointToMove = GetComponent<Rigidbody>().velocity;
-                                PointToMove.y = jumpSpeed;
-                                 GetComponent<Rigidbody>().velocity = PointToMove;
+                                jumpVelocity = GetComponent<Rigidbody>().velocity;
+                                jumpVelocity.y = jumpSpeed;
+                                 GetComponent<Rigidbody>().velocity = jumpVelocity;
                             Debug.Log("Swipe Up Found");
                             }
                           
@@ -164,9 +164,9 @@ public class SwipeControler : MonoBehaviour
         }
          if (Input.GetKeyDown(KeyCode.Space) && IsGrounded() == true)
         {
-                PointToMove = GetComponent<Rigidbody>().velocity;
-                PointToMove.y = jumpSpeed;
-                 GetComponent<Rigidbody>().velocity = PointToMove;
+                jumpVelocity = GetComponent<Rigidbody>().velocity;
+                jumpVelocity.y = jumpSpeed;
+                 GetComponent<Rigidbody>().velocity = jumpVelocity;
         }
         }
         // This ray runs even when control is off, so the jump animation still follows the ground
