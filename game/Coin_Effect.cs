@@ -10,10 +10,6 @@ public class Coin_Effect : MonoBehaviour
 
 	public GameObject ObjectSoundEffect;
 
-	public Coin_Effect()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		ObjectSoundEffect = GameObject.Find("SoundEffect");

@@ -6,10 +6,6 @@ using UnityEngine;
 [Serializable]
 public class EffectFool : MonoBehaviour
 {
-	public EffectFool()
-	{
-	}
-	
 	public virtual void Update()
 	{
 		// Starts a new coroutine every frame; the object is gone about one second after it

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class MagnitackColictet : MonoBehaviour
 {
-	public MagnitackColictet()
-	{
-	}
-	
 	public virtual void Start()
 	{
 

@@ -8,10 +8,6 @@ public class SuperFool : MonoBehaviour
 
 	public GameObject ObjectSoundEffect;
 
-	public SuperFool()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		// Needs an object named SoundEffect with an AudioSource, or the trigger will fail.
