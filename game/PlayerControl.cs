@@ -22,8 +22,6 @@ public class PlayerControl : MonoBehaviour
 
 	private float minMovement;
 
-	private Vector3 PointToMove;
-
 	public float speed;
 
 	private float PosationMove;
