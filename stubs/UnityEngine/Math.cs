@@ -96,8 +96,8 @@ namespace UnityEngine
 			{
 				return identity;
 			}
-			float yaw = MathF.Atan2(forward.x, forward.z) / 2, pitch = -MathF.Asin(forward.y / length) / 2;
-			return new Quaternion(MathF.Cos(yaw) * MathF.Sin(pitch), MathF.Sin(yaw) * MathF.Cos(pitch), -MathF.Sin(yaw) * MathF.Sin(pitch), MathF.Cos(yaw) * MathF.Cos(pitch));
+			float yaw = MathF.Atan2(forward.x, forward.z) * 180 / MathF.PI, pitch = -MathF.Asin(forward.y / length) * 180 / MathF.PI;
+			return Euler(pitch, yaw, 0);
 		}
 
 		// Degrees, turned about z, then x, then y.
